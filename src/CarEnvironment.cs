@@ -2,13 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Navigator.Brivetia.Providers;
-using Navigator.Brivetia.PredefinedFunctions;
-using Navigator.Brivetia.ReportGenerator;
-using Navigator.Brivetia.Services.Globe;
 using Navigator.Brivetia.Services.MoveFunctions;
-using Navigator.Brivetia.Services.Rivs;
-using Navigator.Brivetia.Services.Universal;
 
 namespace Navigator.Brivetia.Services.WSGaltavoReports
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Navigator.Brivetia.Services.MoveFunctions;
-using Navigator.Brivetia.Services.ExcavatorLoadEventReportExt;
 
 namespace Navigator.Brivetia.Services.WSGaltavoReports
 {
@@ -62,7 +61,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                         positionsInLoad = Positions.Where(p => (p.Position_DateTime >= Loads[i].MotionOnDateTime) && (p.Position_DateTime < Loads[i + 1].ScanStopDateTime.AddSeconds(-scanDuration))).ToList<MoveAreaItemType>();
                         foreach (var xPoint in positionsInLoad)
                         {
-                            NavigatorPoint gp = xPoint.GetGaussPoint();
+                            MoveFunctions.NavigatorPoint gp = xPoint.GetGaussPoint();
                             string UnLo = UnloadAreasContains(new NavigatorPoint() { X = gp.X, Y = gp.Y });
                             // Positions outside every unload area are skipped. If none is inside,
                             // this load produces no race.
@@ -73,7 +72,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                             // over, and the search goes on.
                             if (boxPorts.Contains(theCarEnvironment.BoxPort))
                             {
-                                LineGuardZoneState zoneState = CoordinateProcessor.Signals.ParseZoneValue(theCarEnvironment.BoxPort, (uint)xPoint.Position_Signal);
+                                LineGuardZoneState zoneState = Signals.ParseZoneValue(theCarEnvironment.BoxPort, (uint)xPoint.Position_Signal);
                                 if (zoneState == LineGuardZoneState.Norma)
                                 {
                                     RaceEnvironment theRace = new RaceEnvironment(Loads[i]);
@@ -106,7 +105,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                     positionsInLoad = Positions.Where(p => p.Position_DateTime >= Loads[Loads.Count - 1].MotionOnDateTime).ToList<MoveAreaItemType>();
                     foreach (var xPoint in positionsInLoad)
                     {
-                        NavigatorPoint gp = xPoint.GetGaussPoint();
+                        MoveFunctions.NavigatorPoint gp = xPoint.GetGaussPoint();
                         string UnLo = UnloadAreasContains(new NavigatorPoint() { X = gp.X, Y = gp.Y });
                         if (UnLo.Length == 0) continue;//выпад из проезда
                         RaceEnvironment theRace = new RaceEnvironment(Loads[Loads.Count - 1]);

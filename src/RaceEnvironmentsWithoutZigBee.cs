@@ -51,16 +51,19 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                 }
             }
             bool foundUnLoad = false;
-            // Second pass: every position inside an area becomes an unload mark, including the
-            // points already marked as loads.
+            // Second pass: an unload mark is the first point of each unbroken run inside an area,
+            // whatever the speed. Leaving the area ends the run.
             foreach (MoveAreaItemType MoveItem in Positions)
             {
                 Gauss = MoveItem.GetGaussPoint();
                 string UnloadAreasContains = theCarEnvironment.UnloadAreasContains(new NavigatorPoint() { X = Gauss.X, Y = Gauss.Y });
                 if (UnloadAreasContains.Length > 0)
                 {
-                    RacePoints.Add(new RacePointInfo(RacePointType.Unload, UnloadAreasContains, MoveItem));
-                    foundUnLoad = true;
+                    if (!foundUnLoad)
+                    {
+                        RacePoints.Add(new RacePointInfo(RacePointType.Unload, UnloadAreasContains, MoveItem));
+                        foundUnLoad = true;
+                    }
                 }
                 else
                 {

@@ -38,8 +38,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                 select r)
             {
                 Element_ID = oRouteDataRow.Element_ID;
-                // Throws InvalidOperationException when Route_ID is null.
-                ID = oRouteDataRow.Route_ID.Value;
+                ID = oRouteDataRow.Route_ID;
 
                 // получаем список путевых точек
                 theAreas = new List<AreaEnvironment>();

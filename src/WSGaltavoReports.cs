@@ -16,7 +16,6 @@ using System.Data.Linq.SqlClient;
 using System.Configuration;
 
 using Navigator.Brivetia.Services.MoveFunctions;
-using Navigator.Brivetia.Services.FuelFunctions;
 
 using Navigator.Brivetia.Services.FuelFunctions2;
 
@@ -218,6 +217,197 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 
                             theItems.Add(theItem);
 
+                        }
+                    }
+                }
+                theResult.Items = theItems.ToArray();
+
+                //---------------------------------------------
+                // Формирование конечного результата
+                //---------------------------------------------
+                theResult.Results = theQueryResult.ToArray();
+
+                FinishResponse(theResult, theQueryResult);
+
+                return theResult;
+            }
+            catch (Exception E)
+            {
+                NavigatorLogger.MethodError(E, mn);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Отчет 3.44 Интегрированный, заезды по событиям ZigBee от экскаваторов
+        /// </summary>
+        /// <param name="MonthReportQuery">Параметры отчета</param>
+        /// <returns>Результаты билинга верхнего уровня</returns>
+        public MonthReportResultType GetMonthReport(MonthReportQueryType MonthReportQuery)
+        {
+            string mn = "GetMonthReport";
+            try
+            {
+            // Выполнение метода
+                MonthReportResultType theResult = new MonthReportResultType();
+
+                //--------------------------------------------------
+                // Список сообщений о процессе выполнения операции
+                //--------------------------------------------------
+                List<QueryResult> theQueryResult = new List<QueryResult>();
+
+                //--------------------------------------------------
+                // Строки соединения с БД
+                //--------------------------------------------------
+                string GlobeConnectionStringLINQ = "";
+                string UniversalConnectionStringLINQ = "";
+
+                //--------------------------------------------------
+                // Миграция параметров запроса
+                //--------------------------------------------------
+                MonthReportQueryType theQuery = MonthReportQuery;
+
+                //--------------------------------------------------
+                // Подключение к базам данных
+                //--------------------------------------------------
+                try
+                {
+                    GlobeConnectionStringLINQ = ConfigurationManager.ConnectionStrings["MainGlobeConnectionString"].ConnectionString;
+                    UniversalConnectionStringLINQ = ConfigurationManager.ConnectionStrings["MainUniversalConnectionString"].ConnectionString;
+                }
+                catch
+                {
+                    AddQueryResult(theQueryResult, 2104, "Не заданы строки подключения MainGlobeConnectionString или MainUniversalConnectionString!", mn);
+                    theResult.Results = theQueryResult.ToArray();
+                    return theResult;
+                }
+                GlobeDataContext GlobeDB = new GlobeDataContext(GlobeConnectionStringLINQ);
+
+                UniversalDataContext UniversalDB = new UniversalDataContext(UniversalConnectionStringLINQ) { CommandTimeout = 1800 };
+
+                //------------------------------------------------------
+                // Проверка возможности выполнения операции по пропускам
+                //------------------------------------------------------
+
+                if (IncomeFilter(GlobeDB, theQueryResult, theQuery, "OPERATION.REPORT.GALTAVO.MONTHREPORT") > 0)
+                {
+                    theResult.Results = theQueryResult.ToArray();
+                    return theResult;
+                }
+
+                //---------------------------------------------
+                // Выполнение расчетов
+                //---------------------------------------------
+                List<MonthReportItemType> theItems = new List<MonthReportItemType>();
+
+                if ((theQuery.Cars != null) && (theQuery.Cars.Length > 0))
+                {
+                    MoveHistory theMoveHistory = new MoveHistory();
+                    try
+                    {
+                        theMoveHistory.ConnectToDataBases(GlobeConnectionStringLINQ, UniversalConnectionStringLINQ);
+                    }
+                    catch (Exception E)
+                    {
+                        AddQueryResult(theQueryResult, 2104, "Ошибка при подключении к БД! MoveHistory.ConnectToDataBases \n" + E.Message, mn);
+                        theResult.Results = theQueryResult.ToArray();
+                        return theResult;
+                    }
+
+                    CarEnvironments theCarEnvironments = new CarEnvironments(GlobeDB, UniversalDB, theQuery.Cars, theQuery.Credential.UserName);
+
+                    if ((theCarEnvironments != null) && (theCarEnvironments.theCars != null))
+                    {
+                        foreach (CarEnvironment theCarEnvironment in theCarEnvironments.theCars)
+                        {
+                            List<MoveAreaItemType> theMoveItems = theMoveHistory.GetMoveHistory(theCarEnvironment.GarageNumber,
+                                theQuery.Period.BeginPeriod, theQuery.Period.EndPeriod,
+                                theQuery.MinimumStopDuration, theQuery.MinimumMovingSpeed,
+                                theQuery.Credential.UserName);
+
+                            // События экскаваторов: 1 - сканирование остановлено у экскаватора, 2 - начало движения после загрузки
+                            List<ExcavatorLoadExtType> theExcavatorEvents = new List<ExcavatorLoadExtType>();
+                            foreach (ZigBeeMeasure xZigBeeMeasure in UniversalDB.ZigBeeMeasures.Where(z =>
+                                z.Source.Source_SerialNumber == theCarEnvironment.SourceNumber
+                                && z.ZB_EventTime >= theQuery.Period.BeginPeriod
+                                && z.ZB_EventTime <= theQuery.Period.EndPeriod).OrderBy(z => z.ZB_EventTime))
+                            {
+                                ZigBeeSensorMeasure theSensor = xZigBeeMeasure.ZigBeeSensorMeasures.OrderByDescending(s => s.ZBS_Level).FirstOrDefault();
+                                theExcavatorEvents.Add(new ExcavatorLoadExtType()
+                                {
+                                    EventDateTime = xZigBeeMeasure.ZB_EventTime,
+                                    Position = new PositionSphere()
+                                    {
+                                        Latitude = xZigBeeMeasure.ZB_Latitude,
+                                        Longitude = xZigBeeMeasure.ZB_Longitude,
+                                        Altitude = 0,
+                                        AltitudeSpecified = false
+                                    },
+                                    ZigBeeGlobalAddress = (theSensor != null) ? theSensor.ZBS_GlobalAddress : null,
+                                    Flag = (xZigBeeMeasure.ZB_RecordStatus == 1) ? "SCAN_STOP" : ((xZigBeeMeasure.ZB_RecordStatus == 2) ? "MOTION_ON" : null)
+                                });
+                            }
+
+                            MonthReportItemType theItem = new MonthReportItemType()
+                            {
+                                GarageNumber = theCarEnvironment.GarageNumber,
+                                Marka = theCarEnvironment.Marka,
+                                SourceNumber = theCarEnvironment.SourceNumber,
+                                EngineDuration = 0,
+                                FullDistance = theMoveHistory.GetFullDistance(theMoveItems),
+                                ShortStopDuration = theMoveHistory.GetShortStopDuration(theMoveItems, theQuery.MinimumMovingSpeed),
+                                LongStopDuration = theMoveHistory.GetLongStopDuration(theMoveItems),
+                                MoveDuration = theMoveHistory.GetMoveDuration(theMoveItems, theQuery.MinimumMovingSpeed),
+                                SpeedExcessDistance = theMoveHistory.GetSpeedExcessDistance(theMoveItems, theMoveHistory.GetCarSpeedLimit(theCarEnvironment.GarageNumber))
+                            };
+
+                            TimeSpan theRouteDuration = theMoveHistory.GetStopMoving(theMoveItems, theQuery.MinimumMovingSpeed) -
+                                            theMoveHistory.GetStartMoving(theMoveItems, theQuery.MinimumMovingSpeed);
+
+                            theItem.RouteDuration = (int)theRouteDuration.TotalSeconds;
+
+                            theItem.UseVolumeDistanceNorma = Math.Round(theCarEnvironment.FuelRateDistance * theItem.FullDistance / 1000 / 100, 1);
+                            theItem.UseVolumeHourNorma = Math.Round(theCarEnvironment.FuelRateHour * theItem.RouteDuration / 3600, 1);
+
+                            RaceEnvironments theRaceEnvironments = new RaceEnvironments(theExcavatorEvents, theMoveItems, theCarEnvironment, theQuery.ChargeDuration);
+
+                            theItem.Races = theRaceEnvironments.Races.ConvertAll(new Converter<RaceEnvironment, RaceStatistics2Type>(r =>
+                            {
+                                RaceStatistics2Type theRace = new RaceStatistics2Type()
+                                {
+                                    Distance = theMoveHistory.GetFullDistance(r.Positions),
+
+                                    RaceBegin = new AreaEventType()
+                                    {
+                                        EventDateTime = r.MotionOnDateTime.ToLocalTime(),
+                                        AreaName = r.ZigBeeGlobalAddress,
+                                        AreaCode = "AREA." + r.ZigBeeGlobalAddress
+                                    },
+
+                                    RaceEnd = new AreaEventType()
+                                    {
+                                        EventDateTime = r.UnloadDateTime.ToLocalTime(),
+                                        AreaName = r.UnloadAreaName,
+                                        AreaCode = "AREA." + r.UnloadAreaName
+                                    }
+                                };
+
+                                TimeSpan theDuration = r.UnloadDateTime - r.MotionOnDateTime;
+                                theRace.Duration = (int)theDuration.TotalSeconds;
+
+                                theRace.SpeedStatistics = new SpeedStatisticType()
+                                {
+                                    MaxSpeed = theMoveHistory.GetMaxSpeed(r.Positions),
+                                    OperationSpeed = theMoveHistory.GetOperationSpeed(r.Positions),
+                                    SheduleSpeed = theMoveHistory.GetSheduleSpeed(r.Positions, theQuery.MinimumMovingSpeed)
+                                };
+
+                                return theRace;
+                            }
+                            )).ToArray();
+                            theItem.RaceCount = theItem.Races.Count();
+
+                            theItems.Add(theItem);
                         }
                     }
                 }

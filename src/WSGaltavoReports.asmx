@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports" %>
