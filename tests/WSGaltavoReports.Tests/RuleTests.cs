@@ -79,7 +79,9 @@ namespace WSGaltavoReports.Tests
             Assert.Equal("201", Assert.Single(new Service().GetMonthReport(query).Results).Code);
 
             query.Credential = JobTests.Tester("wrong");
-            Assert.Equal("201", Assert.Single(new Service().GetMonthReport(query).Results).Code);
+            MonthReportResultType wrongPassword = new Service().GetMonthReport(query);
+            Assert.Equal("201", Assert.Single(wrongPassword.Results).Code);
+            Assert.Null(wrongPassword.Items);
         }
 
         [Fact]
