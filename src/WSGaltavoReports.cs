@@ -327,12 +327,16 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 
                             // События экскаваторов: 1 - сканирование остановлено у экскаватора, 2 - начало движения после загрузки
                             List<ExcavatorLoadExtType> theExcavatorEvents = new List<ExcavatorLoadExtType>();
-                            foreach (ZigBeeMeasure xZigBeeMeasure in UniversalDB.ZigBeeMeasures.Where(z =>
+                            // Адрес экскаватора - датчик с наибольшим уровнем, в том же запросе
+                            foreach (var xZigBeeMeasure in UniversalDB.ZigBeeMeasures.Where(z =>
                                 z.Source.Source_SerialNumber == theCarEnvironment.SourceNumber
                                 && z.ZB_EventTime >= theQuery.Period.BeginPeriod
-                                && z.ZB_EventTime <= theQuery.Period.EndPeriod).OrderBy(z => z.ZB_EventTime))
+                                && z.ZB_EventTime <= theQuery.Period.EndPeriod).OrderBy(z => z.ZB_EventTime).Select(z => new
+                                {
+                                    z.ZB_EventTime, z.ZB_Latitude, z.ZB_Longitude, z.ZB_RecordStatus,
+                                    ZBS_GlobalAddress = z.ZigBeeSensorMeasures.OrderByDescending(s => s.ZBS_Level).Select(s => s.ZBS_GlobalAddress).FirstOrDefault()
+                                }))
                             {
-                                ZigBeeSensorMeasure theSensor = xZigBeeMeasure.ZigBeeSensorMeasures.OrderByDescending(s => s.ZBS_Level).FirstOrDefault();
                                 theExcavatorEvents.Add(new ExcavatorLoadExtType()
                                 {
                                     EventDateTime = xZigBeeMeasure.ZB_EventTime,
@@ -343,7 +347,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                         Altitude = 0,
                                         AltitudeSpecified = false
                                     },
-                                    ZigBeeGlobalAddress = (theSensor != null) ? theSensor.ZBS_GlobalAddress : null,
+                                    ZigBeeGlobalAddress = xZigBeeMeasure.ZBS_GlobalAddress,
                                     Flag = (xZigBeeMeasure.ZB_RecordStatus == 1) ? "SCAN_STOP" : ((xZigBeeMeasure.ZB_RecordStatus == 2) ? "MOTION_ON" : null)
                                 });
                             }
