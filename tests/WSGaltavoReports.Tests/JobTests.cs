@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Navigator.Brivetia.Services.WSGaltavoReports;
 using Xunit;
+using Service = Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports;
 
 namespace WSGaltavoReports.Tests
 {
@@ -34,7 +35,7 @@ namespace WSGaltavoReports.Tests
         [Fact]
         public void GetMonthReport_BuildsTripsFromExcavatorEventsToUnloadAreas()
         {
-            MonthReportResultType result = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().GetMonthReport(new MonthReportQueryType()
+            MonthReportResultType result = new Service().GetMonthReport(new MonthReportQueryType()
             {
                 Credential = Tester(), Period = Morning(), Cars = new[] { "101" },
                 MinimumStopDuration = 120, MinimumMovingSpeed = 5, ChargeDuration = 60
@@ -57,7 +58,7 @@ namespace WSGaltavoReports.Tests
         [Fact]
         public void GetMonthReportWithoutZigBee_BuildsTripsBetweenUnloadAreaVisits()
         {
-            MonthReport2ResultType result = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().GetMonthReportWithoutZigBee(new MonthReport2QueryType()
+            MonthReport2ResultType result = new Service().GetMonthReportWithoutZigBee(new MonthReport2QueryType()
             {
                 Credential = Tester(), Period = Morning(), Cars = new[] { "101" },
                 MinimumStopDuration = 120, MinimumMovingSpeed = 5
@@ -81,7 +82,7 @@ namespace WSGaltavoReports.Tests
         [Fact]
         public void FuelConsumption_SumsTheConfiguredTankOfTheDay()
         {
-            FuelConsumptionResultType result = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().FuelConsumption(new FuelConsumptionQueryType()
+            FuelConsumptionResultType result = new Service().FuelConsumption(new FuelConsumptionQueryType()
             {
                 Credential = Tester(), GarageNumber = "101", Period = Period(Day2, 0, Day2, 0)
             });
@@ -104,7 +105,7 @@ namespace WSGaltavoReports.Tests
         [Fact]
         public void ScanFuelBoxProgress_ReportsEachTankOfTheShift()
         {
-            ScanFuelBoxProgressResultType result = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().ScanFuelBoxProgress(new ScanFuelBoxProgressQueryType()
+            ScanFuelBoxProgressResultType result = new Service().ScanFuelBoxProgress(new ScanFuelBoxProgressQueryType()
             {
                 Credential = Tester(), GarageNumber = "101", Period = Period(Day2, 0, Day2, 0)
             });
@@ -127,7 +128,7 @@ namespace WSGaltavoReports.Tests
         [Fact]
         public void RunStatisticsReport_ListsDistancesGaragesAndTrips()
         {
-            RunStatisticsResultType result = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().RunStatisticsReport(new RunStatisticsQueryType()
+            RunStatisticsResultType result = new Service().RunStatisticsReport(new RunStatisticsQueryType()
             {
                 Credential = Tester(), Cars = new[] { "101" }, Period = Period(Day2, 0, Day2, 0)
             });
@@ -145,7 +146,7 @@ namespace WSGaltavoReports.Tests
         [Fact]
         public void ProgressStopReport_ListsTheStopsOfTheDay()
         {
-            ProgressStopReportResultType result = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().ProgressStopReport(new ProgressStopReportQueryType()
+            ProgressStopReportResultType result = new Service().ProgressStopReport(new ProgressStopReportQueryType()
             {
                 Credential = Tester(), Cars = new[] { "101" }, Period = Period(Day2, 0, Day2, 0)
             });
@@ -159,7 +160,7 @@ namespace WSGaltavoReports.Tests
         [Fact]
         public void ER1Report_ReturnsItsEmptyDocument()
         {
-            ER1ReportResultType result = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().ER1Report(new ER1ReportQueryType()
+            ER1ReportResultType result = new Service().ER1Report(new ER1ReportQueryType()
             {
                 Credential = Tester(), Cars = new[] { "101" }, Period = Period(Day2, 0, Day2, 0)
             });
@@ -175,9 +176,9 @@ namespace WSGaltavoReports.Tests
             {
                 Credential = Tester(), GarageNumber = "101", Period = Period(Day2, 0, Day2, 0)
             };
-            ScanFuelBoxProgressResultType right = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().ScanFuelBoxProgress(query);
+            ScanFuelBoxProgressResultType right = new Service().ScanFuelBoxProgress(query);
             query.Credential = Tester("wrong");
-            ScanFuelBoxProgressResultType wrong = new Navigator.Brivetia.Services.WSGaltavoReports.WSGaltavoReports().ScanFuelBoxProgress(query);
+            ScanFuelBoxProgressResultType wrong = new Service().ScanFuelBoxProgress(query);
 
             Assert.Equal(new[] { "0000" }, right.Results.Select(r => r.Code));
             Assert.NotNull(right.CarFuelEvents);
