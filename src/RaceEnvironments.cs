@@ -108,6 +108,9 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                         MoveFunctions.NavigatorPoint gp = xPoint.GetGaussPoint();
                         string UnLo = UnloadAreasContains(new NavigatorPoint() { X = gp.X, Y = gp.Y });
                         if (UnLo.Length == 0) continue;//выпад из проезда
+                        // The last load takes the same box port zone check as the loads before it.
+                        string[] boxPorts = { "D/INP1", "D/INP2", "D/INP3", "D/INP4" };
+                        if (boxPorts.Contains(theCarEnvironment.BoxPort) && (Signals.ParseZoneValue(theCarEnvironment.BoxPort, (uint)xPoint.Position_Signal) != LineGuardZoneState.Norma)) continue;
                         RaceEnvironment theRace = new RaceEnvironment(Loads[Loads.Count - 1]);
                         theRace.Positions = positionsInLoad.Where(p => p.Position_DateTime < xPoint.Position_DateTime).ToList<MoveAreaItemType>(); ;
                         theRace.UnloadDateTime = xPoint.Position_DateTime;

@@ -74,10 +74,12 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
             // отсортировали вектор отметок заезда
             RacePoints = (from p
                           in RacePoints
-                          orderby p.PointTime
+                          orderby p.PointTime, p.PointType descending
                           select p).ToList();
             // After sorting by time, a trip is a load mark followed directly by an unload mark.
-            // With two load marks in a row, only the later one starts a trip.
+            // An unload mark sorts before a load mark of the same point, so a stop at the entry
+            // point ends the trip there and starts the next one. With two load marks in a row,
+            // only the later one starts a trip.
             if (RacePoints.Count > 0)
             {
                 for (int i = 0; i < RacePoints.Count - 1; i++)

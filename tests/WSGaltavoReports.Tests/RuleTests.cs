@@ -133,6 +133,15 @@ namespace WSGaltavoReports.Tests
                 Assert.Equal(positions[1].Position_DateTime, race.LoadDateTime);
                 Assert.Equal(positions[4].Position_DateTime, race.UnloadDateTime);
                 Assert.Equal(4, race.Positions.Count);
+
+                // A truck that is already slow where it enters an area ends one trip and starts the next there.
+                List<MoveAreaItemType> slowEntries = new List<MoveAreaItemType>()
+                {
+                    At(0, 55.011, 87.012, 0), At(2, 55.015, 87.016, 30), At(4, 55.021, 87.022, 0)
+                };
+                RaceEnvironmentWithoutZigBee slowRace = Assert.Single(new RaceEnvironmentsWithoutZigBee(car, slowEntries, 5).Races);
+                Assert.Equal(slowEntries[0].Position_DateTime, slowRace.LoadDateTime);
+                Assert.Equal(slowEntries[2].Position_DateTime, slowRace.UnloadDateTime);
             }
         }
 
@@ -154,7 +163,7 @@ namespace WSGaltavoReports.Tests
                 List<MoveAreaItemType> positions = new List<MoveAreaItemType>()
                 {
                     At(3, 55.005, 87.005, 30), At(4, 55.011, 87.012, 20, 0x4), At(5, 55.011, 87.012, 0, 0x3), At(6, 55.011, 87.012, 0),
-                    At(22, 55.005, 87.005, 30), At(23, 55.021, 87.022, 20, 0x4)
+                    At(22, 55.005, 87.005, 30), At(23, 55.021, 87.022, 20, 0x4), At(24, 55.021, 87.022, 0)
                 };
 
                 List<RaceEnvironment> races = new RaceEnvironments(events, positions, car, 60).Races;
@@ -164,7 +173,23 @@ namespace WSGaltavoReports.Tests
                 Assert.Equal(JobTests.Day2.AddHours(8).AddMinutes(2), races[0].MotionOnDateTime);
                 Assert.Equal(2, races[0].Positions.Count);
                 Assert.Equal("Unload-2", races[1].UnloadAreaName);
+                // The last load passes over the Alarm point too.
+                Assert.Equal(positions[6].Position_DateTime, races[1].UnloadDateTime);
             }
+        }
+
+        [Fact]
+        public void NavigatorUtilities_CompareIPAdressPutsFirstOctetsOf128AndMoreAbove()
+        {
+            Assert.Equal(1, NavigatorUtilities.CompareIPAdress("192.168.0.1", "10.0.0.1"));
+            Assert.Equal(-1, NavigatorUtilities.CompareIPAdress("10.0.0.1", "200.1.1.1"));
+        }
+
+        [Fact]
+        public void NavigatorUtilities_ParseAgreeValueReadsTheFractionAsMinutes()
+        {
+            Assert.Equal(55 * 36000 + 30 * 600, NavigatorUtilities.ParseAgreeValue("55.3000", 0));
+            Assert.Equal("55~30'00''", NavigatorUtilities.FormatAgree(NavigatorUtilities.ParseAgreeValue("55.30", 0)));
         }
 
         [Theory]
