@@ -138,7 +138,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                     }
                 }
 
-                if (t_Value == String.Empty) t_Value = DefaultFuelConfigurationCode;
+                if (String.IsNullOrEmpty(t_Value)) t_Value = DefaultFuelConfigurationCode;
 
                 return t_Value;
             }

@@ -231,8 +231,9 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 
 		public static int CompareIPAdress(string First, string Second)
 		{
-			int a = IPAddressToInteger(First);
-			int b = IPAddressToInteger(Second);
+			// The packed address is compared unsigned, so a first octet of 128 or more sorts high.
+			uint a = (uint)IPAddressToInteger(First);
+			uint b = (uint)IPAddressToInteger(Second);
 			return (a > b) ? 1 : (a == b) ? 0 : -1;
 		}
 		public static int IPAddressToInteger(string IPAddressAsString)
@@ -303,20 +304,21 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 		
 		/// <summary>
 		/// Reads degrees.minutes as D.MMmm and returns tenths of an arc second (36000 per degree).
-		/// For "55.3000", the .3000 part becomes 3000*3.6=10800, giving 55*36000+10800=1990800. The
-		/// fraction is scaled by 3.6, which assumes four fractional digits.
+		/// For "55.3000", the .3000 part is 30 minutes, 30*600=18000, giving 55*36000+18000=1998000.
+		/// Null, empty or non-numeric text gives defValue as it is.
 		/// </summary>
 		public static int ParseAgreeValue(string s, int defValue)
 		{
-			decimal gradusAndMinutes = ConvertToDecimal(s, defValue);
+			decimal gradusAndMinutes;
+			if (!decimal.TryParse(s, out gradusAndMinutes)) return defValue;
 			int sign = (gradusAndMinutes < 0 ? -1 : 1);
 			decimal absValue = (sign == -1 ? -gradusAndMinutes : gradusAndMinutes);
 			decimal Gradus = decimal.Truncate(absValue);
-			decimal Minutes = decimal.Multiply((absValue - Gradus), 10000) * decimal.Divide(36, 10);
+			decimal Minutes = decimal.Multiply((absValue - Gradus), 100) * 600;
 			return sign * (decimal.ToInt32(Gradus) * 36000 + decimal.ToInt32(Minutes));
 		}
 		/// <summary>
-		/// Formats tenths of an arc second as degrees~minutes'seconds''. 1990800 gives
+		/// Formats tenths of an arc second as degrees~minutes'seconds''. 1998000 gives
 		/// "55~30'00''". Negative values above -10 print without the sign because they round down
 		/// to zero seconds.
 		/// </summary>

@@ -1032,12 +1032,12 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports {
                     
                     // Parameter error: user's name or password not present.
                     AddQueryResult(theResults, 201, "User's name or password not present. Authentication failed.", Navigator_AccessSystemName);
-                    return 206;
+                    return 201;
                 }
                 
                 // Parameter error: Credentials is null.
                 AddQueryResult(theResults, 201, "Credentials is null. Authentication failed.", Navigator_AccessSystemName);
-                return 206;
+                return 201;
             }
             
             // Parameter error: Query in null.
@@ -1165,8 +1165,8 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports {
             string theSource = "Application";   // логи не из IIS
             if (!EventLog.SourceExists(theLog))
                 EventLog.CreateEventSource(theLog, theSource);
-            EventLog eventLogForIIS = new EventLog(theSource, ".", theLog);
-            eventLogForIIS.WriteEntry(sMsg, theType, theEventID, theCategory);
+            using (EventLog eventLogForIIS = new EventLog(theSource, ".", theLog))
+                eventLogForIIS.WriteEntry(sMsg, theType, theEventID, theCategory);
         }
 
         public static void WriteLog(string sMsg, EventLogEntryType theType, int theEventID, short theCategory, string sAddInfo)
@@ -1175,8 +1175,8 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports {
             string theSource = "Application";   // логи не из IIS
             if (!EventLog.SourceExists(theLog))
                 EventLog.CreateEventSource(theLog, theSource);
-            EventLog eventLogForIIS = new EventLog(theSource, ".", theLog);
-            eventLogForIIS.WriteEntry(sMsg, theType, theEventID, theCategory, System.Text.Encoding.Unicode.GetBytes(sAddInfo));
+            using (EventLog eventLogForIIS = new EventLog(theSource, ".", theLog))
+                eventLogForIIS.WriteEntry(sMsg, theType, theEventID, theCategory, System.Text.Encoding.Unicode.GetBytes(sAddInfo));
         }
 
         protected Guid? ParseGuid(string sGUID)

@@ -518,6 +518,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 
                     int thePathLength = 0;
                     int theEngineTime = 0;
+                    bool theBeginVolumeFound = false;
 
                     System.Diagnostics.Debug.WriteLine("WSGaltavoReports theQuery.GarageNumber = " + theQuery.GarageNumber+" DateRefFrom = "+DateRefFrom.ToString()+" DateRefTo = "+DateRefTo.ToString());
                     foreach (ProgressReport xProgressReport in DB.ProgressReports.Where(r =>
@@ -574,9 +575,8 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                         }
 
                         System.Diagnostics.Debug.WriteLine("WSGaltavoReports theCarEnvironment.FuelConfiguration = !"+theCarEnvironment.FuelConfiguration+"!");
-                        if (theCarEnvironment.FuelConfiguration == string.Empty)
-                            continue;
-
+                        // Without a fuel configuration the day keeps its engine and move figures only.
+                        if (theCarEnvironment.FuelConfiguration != string.Empty)
                         foreach (ProgressFuelReport xProgressFuelReport in xProgressReport.ProgressFuelReports.OrderBy(p => p.ProgressFuelReport_Smena))
                         {
                             System.Diagnostics.Debug.WriteLine("WSGaltavoReports ProgressFuelReport_ID = " + xProgressFuelReport.ProgressFuelReport_ID);
@@ -596,7 +596,9 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                             {
                                 System.Diagnostics.Debug.WriteLine("WSGaltavoReports ProgressFueBoxlReports_ID = " + xProgressFuelBoxReport.ProgressFueBoxlReports_ID);
 
-                                theConsumptionStats.BeginVolume = xProgressFuelBoxReport.ProgressFuelBoxReport_StartVolume;
+                                // The begin volume is the first shift's start, the end volume the last shift's finish.
+                                if (!theBeginVolumeFound) theConsumptionStats.BeginVolume = xProgressFuelBoxReport.ProgressFuelBoxReport_StartVolume;
+                                theBeginVolumeFound = true;
                                 theConsumptionStats.EndVolume = xProgressFuelBoxReport.ProgressFuelBoxReport_FinishVolume;
 
 
@@ -946,8 +948,8 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                 FuelBoxEvents = theFuelBoxEvents.ToArray(),
                                 BeginVolume = BeginVolume,
                                 EndVolume = EndVolume,
-                                FillCount = 0,
-                                DischargeCount = 0
+                                FillCount = theFuelBoxEvents.Sum(b => b.FillCount),
+                                DischargeCount = theFuelBoxEvents.Sum(b => b.DischargeCount)
                             };
                             foreach (ProgressMoveReport xProgressMoveReport in xProgressReport.ProgressMoveReports.Where(m=>m.ProgressMoveReport_Smena == xProgressFuelReport.ProgressFuelReport_Smena))
                             {

@@ -100,6 +100,15 @@ namespace WSGaltavoReports.Tests
             Assert.Equal(25000, smena.LengthWay);
             Assert.Equal(36000, smena.EngineWorkDuration);
             Assert.Equal(400.0m, smena.FuelStartVolume);
+
+            // Over two days the head runs from the first day's start to the last day's finish.
+            ScanFuelHeadType twoDays = new Service().FuelConsumption(new FuelConsumptionQueryType()
+            {
+                Credential = Tester(), GarageNumber = "101", Period = Period(Day2, 0, Day3, 0)
+            }).Head;
+            Assert.Equal(400.04m, twoDays.BeginVolume);
+            Assert.Equal(250m, twoDays.EndVolume);
+            Assert.Equal(200.0m, twoDays.UseVolume);
         }
 
         [Fact]

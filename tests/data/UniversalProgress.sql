@@ -43,12 +43,13 @@ insert into dbo."ProgressMoveTrips" ("ProgressMoveReport_ID", "ProgressMoveTrip_
   (4, 'Garage-1', '2026-11-02 19:00', null, null, 40, 20, 25, 1000);
 
 insert into dbo."ProgressFuelReports" ("ProgressFuelReport_ID", "ProgressReport_ID", "ProgressFuelReport_Smena") values
-  (1, 2, 0), (2, 2, 1);
+  (1, 2, 0), (2, 2, 1), (3, 3, 0);
 insert into dbo."ProgressFuelBoxReports" ("ProgressFueBoxlReports_ID", "ProgressFuelReport_ID", "ProgressFueBoxlReports_FuelBoxNumber",
   "ProgressFuelBoxReport_ConfigCode", "ProgressFuelBoxReport_StartVolume", "ProgressFuelBoxReport_FinishVolume", "ProgressFuelBoxReport_UseVolume") values
   (1, 1, 0, 'FUELCONF.MAIN', 400.04, 300.02, 150.02),
   (2, 1, 1, 'FUELCONF.SPARE', 100, 90, 10),
-  (3, 2, 0, 'FUELCONF.MAIN', 400.04, 350, 50.04);
+  (3, 2, 0, 'FUELCONF.MAIN', 400.04, 350, 50.04),
+  (4, 3, 0, 'FUELCONF.MAIN', 300.02, 250, 50.02);
 insert into dbo."ProgressFuelItems" ("ProgressFuelItem_ID", "ProgressFuelBoxReport_ID", "ProgressFuelItem_Volume", "ProgressFuelItem_StartVolume",
   "ProgressFuelItem_FinishVolume", "ProgressFuelItem_StartTime", "ProgressFuelItem_FinishTime", "ProgressFuelItem_EventCode",
   "ProgressFuelItem_Latitude", "ProgressFuelItem_Longitude", "ProgressFuelItem_Areas") values
