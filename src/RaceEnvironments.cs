@@ -52,6 +52,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                 if (Loads.Count > 0)
                 {
                     List<Navigator.Brivetia.Services.MoveFunctions.MoveAreaItemType> positionsInLoad = new List<MoveAreaItemType>();
+                    string[] boxPorts = { "D/INP1", "D/INP2", "D/INP3", "D/INP4" };
                     //Выбор позиций между загрузками
                     for (int i = 0; i < Loads.Count - 1; i++)
                     {
@@ -66,7 +67,6 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                             // Positions outside every unload area are skipped. If none is inside,
                             // this load produces no race.
                             if (UnLo.Length == 0) continue;//выпад из проезда
-                            string[] boxPorts = { "D/INP1", "D/INP2", "D/INP3", "D/INP4" };
                             // For these box ports the unload is accepted only when the parsed zone
                             // state is Norma. Points in an area with any other state are passed
                             // over, and the search goes on.
@@ -109,7 +109,6 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                         string UnLo = UnloadAreasContains(new NavigatorPoint() { X = gp.X, Y = gp.Y });
                         if (UnLo.Length == 0) continue;//выпад из проезда
                         // The last load takes the same box port zone check as the loads before it.
-                        string[] boxPorts = { "D/INP1", "D/INP2", "D/INP3", "D/INP4" };
                         if (boxPorts.Contains(theCarEnvironment.BoxPort) && (Signals.ParseZoneValue(theCarEnvironment.BoxPort, (uint)xPoint.Position_Signal) != LineGuardZoneState.Norma)) continue;
                         RaceEnvironment theRace = new RaceEnvironment(Loads[Loads.Count - 1]);
                         theRace.Positions = positionsInLoad.Where(p => p.Position_DateTime < xPoint.Position_DateTime).ToList<MoveAreaItemType>(); ;
