@@ -25,6 +25,11 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 			{
 				this.Element_ID = g.Element_ID;
 				this.ID = g.Group_ID;
+				this.Code = g.Element.Element_Code;
+				this.Name = g.Element.Element_Name;
+				this.StateCode = g.Element.ElementState.ElementState_Code;
+				this.StatusCode = g.Element.ElementStatus.ElementStatus_Code;
+				this.Info = g.Element.Element_Info;
 
 				this.theRoutes = new List<RouteEnvironment>();
 				// Only routes this user has access to are loaded.
