@@ -25,13 +25,10 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
         public RaceEnvironments( List<ExcavatorLoadExtType> ExcavatorEvents, List<MoveAreaItemType> positions, CarEnvironment theCarEnvironment, int scanDuration )
         {
             Positions = positions;
-            ScanDuration = 135;
-            List<AreaEnvironment> theUnLoadAreas = theCarEnvironment.theUnLoadAreas;
-            UnLoadAreas = theUnLoadAreas;
+            UnLoadAreas = theCarEnvironment.theUnLoadAreas;
             ScanDuration = scanDuration;
             races = new List<RaceEnvironment>();
             List<LoadEnvironment> Loads = new List<LoadEnvironment>();
-            List<RaceEnvironment> extRaces = new List<RaceEnvironment>();
             if (ExcavatorEvents.Count > 0)
             {
                 // A load is a SCAN_STOP event immediately followed by MOTION_ON. The loop stops
@@ -63,10 +60,10 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                         foreach (var xPoint in positionsInLoad)
                         {
                             MoveFunctions.NavigatorPoint gp = xPoint.GetGaussPoint();
-                            string UnLo = UnloadAreasContains(new NavigatorPoint() { X = gp.X, Y = gp.Y });
+                            string theUnloadAreaName = UnloadAreasContains(new NavigatorPoint() { X = gp.X, Y = gp.Y });
                             // Positions outside every unload area are skipped. If none is inside,
                             // this load produces no race.
-                            if (UnLo.Length == 0) continue;//выпад из проезда
+                            if (theUnloadAreaName.Length == 0) continue;//выпад из проезда
                             // For these box ports the unload is accepted only when the parsed zone
                             // state is Norma. Points in an area with any other state are passed
                             // over, and the search goes on.
@@ -78,10 +75,10 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                     RaceEnvironment theRace = new RaceEnvironment(Loads[i]);
                                     // The race track is every windowed position earlier than the
                                     // unload point, so the unload point itself is excluded.
-                                    theRace.Positions = positionsInLoad.Where(p => p.Position_DateTime < xPoint.Position_DateTime).ToList<MoveAreaItemType>(); ;
+                                    theRace.Positions = positionsInLoad.Where(p => p.Position_DateTime < xPoint.Position_DateTime).ToList<MoveAreaItemType>();
                                     theRace.UnloadDateTime = xPoint.Position_DateTime;
 
-                                    theRace.UnloadAreaName = UnLo;
+                                    theRace.UnloadAreaName = theUnloadAreaName;
 
                                     races.Add(theRace);
                                     // Only the first qualifying point in list order is taken, so
@@ -92,9 +89,9 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                             else
                             {
                                 RaceEnvironment theRace = new RaceEnvironment(Loads[i]);
-                                theRace.Positions = positionsInLoad.Where(p => p.Position_DateTime < xPoint.Position_DateTime).ToList<MoveAreaItemType>(); ;
+                                theRace.Positions = positionsInLoad.Where(p => p.Position_DateTime < xPoint.Position_DateTime).ToList<MoveAreaItemType>();
                                 theRace.UnloadDateTime = xPoint.Position_DateTime;
-                                theRace.UnloadAreaName = UnLo;
+                                theRace.UnloadAreaName = theUnloadAreaName;
 
                                 races.Add(theRace);
                                 break;//break from FOREACH
@@ -106,14 +103,14 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                     foreach (var xPoint in positionsInLoad)
                     {
                         MoveFunctions.NavigatorPoint gp = xPoint.GetGaussPoint();
-                        string UnLo = UnloadAreasContains(new NavigatorPoint() { X = gp.X, Y = gp.Y });
-                        if (UnLo.Length == 0) continue;//выпад из проезда
+                        string theUnloadAreaName = UnloadAreasContains(new NavigatorPoint() { X = gp.X, Y = gp.Y });
+                        if (theUnloadAreaName.Length == 0) continue;//выпад из проезда
                         // The last load takes the same box port zone check as the loads before it.
                         if (boxPorts.Contains(theCarEnvironment.BoxPort) && (Signals.ParseZoneValue(theCarEnvironment.BoxPort, (uint)xPoint.Position_Signal) != LineGuardZoneState.Norma)) continue;
                         RaceEnvironment theRace = new RaceEnvironment(Loads[Loads.Count - 1]);
-                        theRace.Positions = positionsInLoad.Where(p => p.Position_DateTime < xPoint.Position_DateTime).ToList<MoveAreaItemType>(); ;
+                        theRace.Positions = positionsInLoad.Where(p => p.Position_DateTime < xPoint.Position_DateTime).ToList<MoveAreaItemType>();
                         theRace.UnloadDateTime = xPoint.Position_DateTime;
-                        theRace.UnloadAreaName = UnLo;
+                        theRace.UnloadAreaName = theUnloadAreaName;
 
                         races.Add(theRace);
                         break;//break from FOREACH
