@@ -1,10 +1,8 @@
-#region UsingDirectives
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Navigator.Brivetia.Services.MoveFunctions;
 using System.Diagnostics;
-#endregion
 
 namespace Navigator.Brivetia.Services.WSGaltavoReports
 {
@@ -20,7 +18,6 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
         {
             races = new List<RaceEnvironmentWithoutZigBee>();
             MoveFunctions.NavigatorPoint Gauss;
-            List<MoveAreaItemType> outPositions = new List<MoveAreaItemType>();
             bool foundLoad = false;
             List<RacePointInfo> RacePoints = new List<RacePointInfo>();
             // First pass: a load mark is the first point of each unbroken run that is inside an
@@ -29,14 +26,14 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
             foreach (MoveAreaItemType MoveItem in Positions)
             {
                 Gauss = MoveItem.GetGaussPoint();
-                string UnloadAreasContains = theCarEnvironment.UnloadAreasContains(new NavigatorPoint() { X = Gauss.X, Y = Gauss.Y });
-                if (UnloadAreasContains.Length > 0)
+                string theUnloadAreaName = theCarEnvironment.UnloadAreasContains(new NavigatorPoint() { X = Gauss.X, Y = Gauss.Y });
+                if (theUnloadAreaName.Length > 0)
                 {
                     if (MoveItem.Position_Speed <= MinimumMovingSpeed)
                     {
                         if (!foundLoad)
                         {
-                            RacePoints.Add(new RacePointInfo(RacePointType.Load, UnloadAreasContains, MoveItem));
+                            RacePoints.Add(new RacePointInfo(RacePointType.Load, theUnloadAreaName, MoveItem));
                             foundLoad = true;
                         }
                     }
@@ -56,12 +53,12 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
             foreach (MoveAreaItemType MoveItem in Positions)
             {
                 Gauss = MoveItem.GetGaussPoint();
-                string UnloadAreasContains = theCarEnvironment.UnloadAreasContains(new NavigatorPoint() { X = Gauss.X, Y = Gauss.Y });
-                if (UnloadAreasContains.Length > 0)
+                string theUnloadAreaName = theCarEnvironment.UnloadAreasContains(new NavigatorPoint() { X = Gauss.X, Y = Gauss.Y });
+                if (theUnloadAreaName.Length > 0)
                 {
                     if (!foundUnLoad)
                     {
-                        RacePoints.Add(new RacePointInfo(RacePointType.Unload, UnloadAreasContains, MoveItem));
+                        RacePoints.Add(new RacePointInfo(RacePointType.Unload, theUnloadAreaName, MoveItem));
                         foundUnLoad = true;
                     }
                 }
@@ -86,7 +83,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                 {
                     if (RacePoints[i].PointType == RacePointType.Load && RacePoints[i + 1].PointType == RacePointType.Unload)
                     {
-                        Debug.WriteLine(String.Concat(new object[] { "dev LoadAreaName = ", RacePoints[i].AreaName, "  LoadDateTime = ", RacePoints[i].PointTime}));
+                        Debug.WriteLine("dev LoadAreaName = " + RacePoints[i].AreaName + "  LoadDateTime = " + RacePoints[i].PointTime);
 
                         RaceEnvironmentWithoutZigBee race = new RaceEnvironmentWithoutZigBee()
                         {
