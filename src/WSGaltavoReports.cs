@@ -655,13 +655,12 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                                 EventDuration = (int)(xProgressFuelItem.ProgressFuelItem_FinishTime - xProgressFuelItem.ProgressFuelItem_StartTime).TotalSeconds
                                             };
                                             List<FuelLevelType> theFuelHistory = new List<FuelLevelType>();
-                                            foreach (ProgressFuelHistory XProgressFuelHistory in xProgressFuelItem.ProgressFuelHistories)
+                                            foreach (ProgressFuelHistory xProgressFuelHistory in xProgressFuelItem.ProgressFuelHistories)
                                             {
-                                                ProgressFuelHistory theHitory = XProgressFuelHistory;
                                                 FuelLevelType theLevel = new FuelLevelType()
                                                 {
-                                                    TimeEvent = theHitory.ProgressFuelHistory_TimeRef,
-                                                    Volume = Math.Round(theHitory.ProgressFuelHistory_Volume,1)
+                                                    TimeEvent = xProgressFuelHistory.ProgressFuelHistory_TimeRef,
+                                                    Volume = Math.Round(xProgressFuelHistory.ProgressFuelHistory_Volume,1)
                                                 };
                                                 theFuelHistory.Add(theLevel);
                                             }
@@ -707,13 +706,12 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                                 EventDuration = (int)(xProgressFuelItem.ProgressFuelItem_FinishTime - xProgressFuelItem.ProgressFuelItem_StartTime).TotalSeconds
                                             };
                                             List<FuelLevelType> theFuelHistory = new List<FuelLevelType>();
-                                            foreach (ProgressFuelHistory XProgressFuelHistory in xProgressFuelItem.ProgressFuelHistories)
+                                            foreach (ProgressFuelHistory xProgressFuelHistory in xProgressFuelItem.ProgressFuelHistories)
                                             {
-                                                ProgressFuelHistory theHitory = XProgressFuelHistory;
                                                 FuelLevelType theLevel = new FuelLevelType()
                                                 {
-                                                    TimeEvent = theHitory.ProgressFuelHistory_TimeRef,
-                                                    Volume = Math.Round(theHitory.ProgressFuelHistory_Volume,1)
+                                                    TimeEvent = xProgressFuelHistory.ProgressFuelHistory_TimeRef,
+                                                    Volume = Math.Round(xProgressFuelHistory.ProgressFuelHistory_Volume,1)
                                                 };
                                                 theFuelHistory.Add(theLevel);
                                             }
@@ -1039,12 +1037,12 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                     EventDuration = (int)(xProgressFuelItem.ProgressFuelItem_FinishTime - xProgressFuelItem.ProgressFuelItem_StartTime).TotalSeconds
                 };
                 List<FuelLevelType> theFuelHistory = new List<FuelLevelType>();
-                foreach (ProgressFuelHistory XProgressFuelHistory in xProgressFuelItem.ProgressFuelHistories)
+                foreach (ProgressFuelHistory xProgressFuelHistory in xProgressFuelItem.ProgressFuelHistories)
                 {
                     FuelLevelType theLevel = new FuelLevelType()
                     {
-                        TimeEvent = XProgressFuelHistory.ProgressFuelHistory_TimeRef,
-                        Volume = Math.Round(XProgressFuelHistory.ProgressFuelHistory_Volume,1)
+                        TimeEvent = xProgressFuelHistory.ProgressFuelHistory_TimeRef,
+                        Volume = Math.Round(xProgressFuelHistory.ProgressFuelHistory_Volume,1)
                     };
                     theFuelHistory.Add(theLevel);
                 }
