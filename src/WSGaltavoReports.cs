@@ -862,7 +862,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                     BeginVolume = Math.Round(xProgressFuelBoxReport.ProgressFuelBoxReport_StartVolume,1);
                                     EndVolume = Math.Round(xProgressFuelBoxReport.ProgressFuelBoxReport_FinishVolume,1);
                                 }
-                                List<ScanFuelItemType> theFuelEvents2 = new List<ScanFuelItemType>();
+                                List<ScanFuelItemType> theBoxFuelEvents = new List<ScanFuelItemType>();
                                 foreach (ProgressFuelItem xProgressFuelItem in xProgressFuelBoxReport.ProgressFuelItems)
                                 {
                                     System.Diagnostics.Debug.WriteLine("WSGaltavoReports ProgressFuelItem_ID = " + xProgressFuelItem.ProgressFuelItem_ID);
@@ -910,25 +910,25 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                         theFuelLevels.Add(theLevel);
                                     }
                                     theItem.FuelLevels = theFuelLevels.ToArray();
-                                    theFuelEvents2.Add(theItem);
+                                    theBoxFuelEvents.Add(theItem);
                                 }
                                 CarFBEventsType theFuelBoxEvent = new CarFBEventsType()
                                 {
                                     BeginVolume = Math.Round(xProgressFuelBoxReport.ProgressFuelBoxReport_StartVolume,1),
                                     EndVolume = Math.Round(xProgressFuelBoxReport.ProgressFuelBoxReport_FinishVolume,1),
                                     FuelBoxNumber = xProgressFuelBoxReport.ProgressFueBoxlReports_FuelBoxNumber,
-                                    FuelEvents = theFuelEvents2.ToArray()
+                                    FuelEvents = theBoxFuelEvents.ToArray()
                                 };
                                 int theFillCount = 0;
                                 decimal theFillVolume = 0;
-                                foreach (ScanFuelItemType theItem in theFuelEvents2.Where(e => e.EventCode == "FILL"))
+                                foreach (ScanFuelItemType theItem in theBoxFuelEvents.Where(e => e.EventCode == "FILL"))
                                 {
                                     theFillCount++;
                                     theFillVolume = theFillVolume + theItem.Level.Change;
                                 }
                                 int theDischargeCount = 0;
                                 decimal theDischargeVolume = 0;
-                                foreach (ScanFuelItemType theItem in theFuelEvents2.Where(e => e.EventCode == "DISCHARGE"))
+                                foreach (ScanFuelItemType theItem in theBoxFuelEvents.Where(e => e.EventCode == "DISCHARGE"))
                                 {
                                     theDischargeCount++;
                                     theDischargeVolume = theDischargeVolume + theItem.Level.Change;
@@ -1129,7 +1129,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                             RunStatisticsDayType theDay = new RunStatisticsDayType();
                             theDay.Day = ConvertDateRef(xProgressReport.ProgressReport_DateRef);
 
-                            Dictionary<int, RunStatisticsSmenaType> LocalConsumption = new Dictionary<int, RunStatisticsSmenaType>();
+                            Dictionary<int, RunStatisticsSmenaType> LocalRunStatistics = new Dictionary<int, RunStatisticsSmenaType>();
                             foreach (ProgressMoveReport xProgressMoveReport in xProgressReport.ProgressMoveReports.OrderBy(p => p.ProgressMoveReport_Smena))
                             {
                                 if ((theQuery.Period.BeginPeriodPoint.Smena > 0) && (theQuery.Period.EndPeriodPoint.Smena > 0))
@@ -1144,17 +1144,17 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                     if (xProgressMoveReport.ProgressMoveReport_Smena > 0)
                                         continue;
                                 }
-                                if (!LocalConsumption.ContainsKey(xProgressMoveReport.ProgressMoveReport_Smena))
-                                    LocalConsumption.Add(xProgressMoveReport.ProgressMoveReport_Smena,
+                                if (!LocalRunStatistics.ContainsKey(xProgressMoveReport.ProgressMoveReport_Smena))
+                                    LocalRunStatistics.Add(xProgressMoveReport.ProgressMoveReport_Smena,
                                         new RunStatisticsSmenaType() { Smena = xProgressMoveReport.ProgressMoveReport_Smena });
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].FullDistance = xProgressMoveReport.ProgressMoveReport_LengthWay;                                          // Весь пробег за смену
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].Garages=theCarEnvironment.theGarages.Select(a=> a.Name).ToArray();              // Гаражи посещенные за смену
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].InGarageDistance= xProgressMoveReport.ProgressMoveReport_InGarageLengthWay;                                       // Пробег в гараже за смену
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].LongStopDuration = xProgressMoveReport.ProgressMoveReport_LongStopDuration;                                         // Продолжительность длительных стоянок
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].ShortStopDuration = xProgressMoveReport.ProgressMoveReport_ShortStopDuration;                                          // Продолжительность коротких стоянок
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].MoveDuration = xProgressMoveReport.ProgressMoveReport_MoveDuration;                                           // Продолжительность движения
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].SpeedExcessDistance = xProgressMoveReport.ProgressMoveReport_SpeedExcessLengthWay;                                       // Пробег с превышением скорости
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].SpeedStatistics = new SpeedStatisticType()                                       // Установленная скорость.Скорость(максимальная)
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].FullDistance = xProgressMoveReport.ProgressMoveReport_LengthWay;                                          // Весь пробег за смену
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].Garages=theCarEnvironment.theGarages.Select(a=> a.Name).ToArray();              // Гаражи посещенные за смену
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].InGarageDistance= xProgressMoveReport.ProgressMoveReport_InGarageLengthWay;                                       // Пробег в гараже за смену
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].LongStopDuration = xProgressMoveReport.ProgressMoveReport_LongStopDuration;                                         // Продолжительность длительных стоянок
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].ShortStopDuration = xProgressMoveReport.ProgressMoveReport_ShortStopDuration;                                          // Продолжительность коротких стоянок
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].MoveDuration = xProgressMoveReport.ProgressMoveReport_MoveDuration;                                           // Продолжительность движения
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].SpeedExcessDistance = xProgressMoveReport.ProgressMoveReport_SpeedExcessLengthWay;                                       // Пробег с превышением скорости
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].SpeedStatistics = new SpeedStatisticType()                                       // Установленная скорость.Скорость(максимальная)
                                 {
                                     MaxSpeed = xProgressMoveReport.ProgressMoveReport_MaxSpeed,                                                   // Максимальная скорость за смену
                                     OperationSpeed = xProgressMoveReport.ProgressMoveReport_OperationSpeed,                                              // Установленная скорость. Скорость(техническая)
@@ -1188,9 +1188,9 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                     };
                                     theMoveTrip.Add(theTrip);
                                 }
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].Trips = theMoveTrip.ToArray();
+                                LocalRunStatistics[xProgressMoveReport.ProgressMoveReport_Smena].Trips = theMoveTrip.ToArray();
                             }
-                            theDay.RunStatistics = LocalConsumption.Values.ToArray();
+                            theDay.RunStatistics = LocalRunStatistics.Values.ToArray();
                             theDays.Add(theDay);
                         }
                         theCar.RunStatistics = theDays.ToArray();
@@ -1268,8 +1268,6 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                 using (GlobeDataContext GlobeDB = new GlobeDataContext(GlobeConnectionStringLINQ))
                 using (UniversalProgressDataContext DB = new UniversalProgressDataContext(ProgressConnectionStringLINQ))
                 {
-                    theResult.Results = theQueryResult.ToArray();
-
                     // Выполнение расчетов
                     theResult.Results = theQueryResult.ToArray();
 
@@ -1307,7 +1305,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                             ProgressStopDayType theDay = new ProgressStopDayType();
                             theDay.Day = ConvertDateRef(xProgressReport.ProgressReport_DateRef);
 
-                            Dictionary<int, ProgressStopSmenaType> LocalConsumption = new Dictionary<int, ProgressStopSmenaType>();
+                            Dictionary<int, ProgressStopSmenaType> LocalStopStatistics = new Dictionary<int, ProgressStopSmenaType>();
                             //--------------------------------------------------
                             // Цикл по сменам
                             //--------------------------------------------------
@@ -1331,8 +1329,8 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                         continue;
                                 }
 
-                                if (!LocalConsumption.ContainsKey(xProgressMoveReport.ProgressMoveReport_Smena))
-                                    LocalConsumption.Add(xProgressMoveReport.ProgressMoveReport_Smena,
+                                if (!LocalStopStatistics.ContainsKey(xProgressMoveReport.ProgressMoveReport_Smena))
+                                    LocalStopStatistics.Add(xProgressMoveReport.ProgressMoveReport_Smena,
                                         new ProgressStopSmenaType() { Smena = xProgressMoveReport.ProgressMoveReport_Smena });
 
                                 List<ProgressStopItemType> theStops = new List<ProgressStopItemType>();
@@ -1340,18 +1338,18 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
                                 foreach (ProgressMoveStop theStop in xProgressMoveReport.ProgressMoveStops)
                                 {
                                     // Текущая стоянка
-                                    ProgressStopItemType theStop1 = new ProgressStopItemType();
-                                    theStop1.BeginStop = theStop.ProgressMoveStop_BeginStop;
-                                    theStop1.EndStop = theStop.ProgressMoveStop_EndStop;
-                                    theStop1.Areas = theStop.ProgressMoveStop_Areas;
-                                    theStops.Add(theStop1);
+                                    ProgressStopItemType theStopItem = new ProgressStopItemType();
+                                    theStopItem.BeginStop = theStop.ProgressMoveStop_BeginStop;
+                                    theStopItem.EndStop = theStop.ProgressMoveStop_EndStop;
+                                    theStopItem.Areas = theStop.ProgressMoveStop_Areas;
+                                    theStops.Add(theStopItem);
                                     // Продолжительность стоянок всего
                                     theStopDuration += (theStop.ProgressMoveStop_EndStop - theStop.ProgressMoveStop_BeginStop).TotalSeconds;
                                 }
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].Stops = theStops.ToArray();
-                                LocalConsumption[xProgressMoveReport.ProgressMoveReport_Smena].StopDuration = (int)theStopDuration;
+                                LocalStopStatistics[xProgressMoveReport.ProgressMoveReport_Smena].Stops = theStops.ToArray();
+                                LocalStopStatistics[xProgressMoveReport.ProgressMoveReport_Smena].StopDuration = (int)theStopDuration;
                             }
-                            theDay.StopStatistics = LocalConsumption.Values.ToArray();
+                            theDay.StopStatistics = LocalStopStatistics.Values.ToArray();
                             theDays.Add(theDay);
                         }
                         theCar.RunStatistics = theDays.ToArray();
