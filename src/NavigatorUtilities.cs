@@ -16,7 +16,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 		/// and PerCent=0.05 the range is 95..105. If y is negative the bounds swap and the result
 		/// is always false.
 		/// </summary>
-		public static bool ComapareDecimal(decimal x, decimal y, decimal PerCent)
+		public static bool CompareDecimal(decimal x, decimal y, decimal PerCent)
 		{
 			decimal decPerCent = y * PerCent;
 			decimal decMin = y - decPerCent;
@@ -266,8 +266,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 		public static bool AskNull(string sValue)
 		{
 			// True for null or empty text.
-			int Result = (((sValue != null) && (sValue.Length >= 1)) ? 0 : 1);
-			return Result != 0;
+			return (sValue == null) || (sValue.Length < 1);
 		}
 		public static string TestNull(string sValue, string sDef)
 		{
@@ -406,8 +405,6 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 			double sl1 = Math.Sin(lat1);
 			double sl2 = Math.Sin(lat2);
 			double delta = long2 - long1;
-			double cdelta = Math.Cos(delta);
-			double sdelta = Math.Sin(delta);
 
 			// вычисления длины большого круга
 			double y = cl2 * Math.Sin(delta);
@@ -416,8 +413,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 			double angle = Math.Atan2(Math.Sqrt(y*y + x*x), z); // угол из формулы
 
 			// перевели длину дуги в километры
-			double ang = Convert.ToDouble(angle);
-			Result = Convert.ToDecimal(ang) * 6372.795M; 
+			Result = Convert.ToDecimal(angle) * 6372.795M; 
 			return Result;
 		}
 		public static double SegmentLengthD(double dLongX, double dLatX, double dLongY, double dLatY)
@@ -435,8 +431,6 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 			double sl1 = Math.Sin(lat1);
 			double sl2 = Math.Sin(lat2);
 			double delta = long2 - long1;
-			double cdelta = Math.Cos(delta);
-			double sdelta = Math.Sin(delta);
 
 			// вычисления длины большого круга
 			double y = cl2 * Math.Sin(delta);
@@ -445,8 +439,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 			double angle = Math.Atan2(Math.Sqrt(y*y + x*x), z); // угол из формулы
 
 			// перевели длину дуги в километры
-			double ang = Convert.ToDouble(angle);
-			Result = ang * 6372.795; 
+			Result = angle * 6372.795; 
 			return Result;
 		}
 
@@ -471,8 +464,8 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 				return DistancePointToPoint(xPoint, xSegment.EndPoint);
 			}
 			decimal b = decimal.Divide(c1, c2);
-			NavigatorPoint FarthestPoint = xSegment.BeginPoint.Add(sv.Multiply(b));
-			return DistancePointToPoint(xPoint, FarthestPoint);
+			NavigatorPoint NearestPoint = xSegment.BeginPoint.Add(sv.Multiply(b));
+			return DistancePointToPoint(xPoint, NearestPoint);
 		}
 		public static decimal DistancePointToPoint(NavigatorPoint xFromPoint, NavigatorPoint xToPoint)
 		{
