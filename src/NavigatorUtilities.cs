@@ -306,7 +306,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 		/// For "55.3000", the .3000 part is 30 minutes, 30*600=18000, giving 55*36000+18000=1998000.
 		/// Null, empty or non-numeric text gives defValue as it is.
 		/// </summary>
-		public static int ParseAgreeValue(string s, int defValue)
+		public static int ParseDegreeValue(string s, int defValue)
 		{
 			decimal gradusAndMinutes;
 			if (!decimal.TryParse(s, out gradusAndMinutes)) return defValue;
@@ -321,7 +321,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 		/// "55~30'00''". Negative values above -10 print without the sign because they round down
 		/// to zero seconds.
 		/// </summary>
-		public static string FormatAgree(int Value)
+		public static string FormatDegree(int Value)
 		{
 			bool minus = Value < 0;
 			if (minus)
@@ -342,11 +342,11 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 		/// <summary>
 		/// Turns tenths of an arc second into decimal degrees; 1990800 gives 55.3.
 		/// </summary>
-		public static decimal FromDUToGratuate(int theDU)
+		public static decimal FromDUToDegree(int theDU)
 		{
 			return decimal.Divide(theDU, 36000);
 		}
-		public static decimal FromDUToGratuate(decimal theDU)
+		public static decimal FromDUToDegree(decimal theDU)
 		{
 			return decimal.Divide(theDU, 36000);
 		}

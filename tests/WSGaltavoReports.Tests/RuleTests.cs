@@ -186,10 +186,10 @@ namespace WSGaltavoReports.Tests
         }
 
         [Fact]
-        public void NavigatorUtilities_ParseAgreeValueReadsTheFractionAsMinutes()
+        public void NavigatorUtilities_ParseDegreeValueReadsTheFractionAsMinutes()
         {
-            Assert.Equal(55 * 36000 + 30 * 600, NavigatorUtilities.ParseAgreeValue("55.3000", 0));
-            Assert.Equal("55~30'00''", NavigatorUtilities.FormatAgree(NavigatorUtilities.ParseAgreeValue("55.30", 0)));
+            Assert.Equal(55 * 36000 + 30 * 600, NavigatorUtilities.ParseDegreeValue("55.3000", 0));
+            Assert.Equal("55~30'00''", NavigatorUtilities.FormatDegree(NavigatorUtilities.ParseDegreeValue("55.30", 0)));
         }
 
         [Theory]
