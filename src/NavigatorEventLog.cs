@@ -84,17 +84,15 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
         /// </summary>
         public static void AddInfoLog(int EventID)
         {
-            string sMessage = MessageLibrary.GetMessage(EventID);
             // Info entries use NavigatorLogger.Add, the plain level. Warnings, errors and critical
             // errors each use their own method.
-            NavigatorLogger.Add(sMessage);
+            NavigatorLogger.Add(MessageLibrary.GetMessage(EventID));
             return;
         }
 
         public static void AddInfoLog(int EventID, string sAddInfo)
         {
-            string sMessage = MessageLibrary.GetMessage(EventID) + " / " + sAddInfo;
-            NavigatorLogger.Add(sMessage);
+            NavigatorLogger.Add(MessageLibrary.GetMessage(EventID) + " / " + sAddInfo);
             return;
         }
 
@@ -108,15 +106,13 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
         /// </summary>
         public static void AddWarningLog(int EventID)
         {
-            string sMessage = MessageLibrary.GetMessage(EventID);
-            NavigatorLogger.AddWarning(sMessage);
+            NavigatorLogger.AddWarning(MessageLibrary.GetMessage(EventID));
             return;
         }
 
         public static void AddWarningLog(int EventID, string sAddInfo)
         {
-            string sMessage = MessageLibrary.GetMessage(EventID) + " / " + sAddInfo;
-            NavigatorLogger.AddWarning(sMessage);
+            NavigatorLogger.AddWarning(MessageLibrary.GetMessage(EventID) + " / " + sAddInfo);
             return;
         }
 
@@ -125,15 +121,13 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
         /// </summary>
         public static void AddErrorLog(int EventID)
         {
-            string sMessage = MessageLibrary.GetMessage(EventID);
-            NavigatorLogger.AddError(sMessage);
+            NavigatorLogger.AddError(MessageLibrary.GetMessage(EventID));
             return;
         }
 
         public static void AddErrorLog(int EventID, string sAddInfo)
         {
-            string sMessage = MessageLibrary.GetMessage(EventID) + " / " + sAddInfo;
-            NavigatorLogger.AddError(sMessage);
+            NavigatorLogger.AddError(MessageLibrary.GetMessage(EventID) + " / " + sAddInfo);
             return;
         }
 
@@ -142,15 +136,13 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
         /// </summary>
         public static void AddCriticalErrorLog(int EventID)
         {
-            string sMessage = MessageLibrary.GetMessage(EventID);
-            NavigatorLogger.AddCriticalError(sMessage);
+            NavigatorLogger.AddCriticalError(MessageLibrary.GetMessage(EventID));
             return;
         }
 
         public static void AddCriticalErrorLog(int EventID, string sAddInfo)
         {
-            string sMessage = MessageLibrary.GetMessage(EventID) + " / " + sAddInfo;
-            NavigatorLogger.AddCriticalError(sMessage);
+            NavigatorLogger.AddCriticalError(MessageLibrary.GetMessage(EventID) + " / " + sAddInfo);
             return;
         }
     }
