@@ -18,7 +18,7 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports
 			{
 				// A car is added only when the access check returns exactly 1. Null or any other
 				// value skips it.
-				int? Result = (int?)GlobeDB.Access_IsElementAvailableExt(c.Element_ID, UserName);
+				int? Result = GlobeDB.Access_IsElementAvailableExt(c.Element_ID, UserName);
 				if (Result != null)
 					if (Result.Value == 1)
 					{
