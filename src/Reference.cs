@@ -1161,21 +1161,21 @@ namespace Navigator.Brivetia.Services.WSGaltavoReports {
 
         public static void WriteLog(string sMsg, EventLogEntryType theType, int theEventID, short theCategory)
         {
-            string theLog = "WSGarvevo";
-            string theSource = "Application";   // логи не из IIS
-            if (!EventLog.SourceExists(theLog))
-                EventLog.CreateEventSource(theLog, theSource);
-            using (EventLog eventLogForIIS = new EventLog(theSource, ".", theLog))
+            string theSource = "WSGarvevo";
+            string theLog = "Application";   // логи не из IIS
+            if (!EventLog.SourceExists(theSource))
+                EventLog.CreateEventSource(theSource, theLog);
+            using (EventLog eventLogForIIS = new EventLog(theLog, ".", theSource))
                 eventLogForIIS.WriteEntry(sMsg, theType, theEventID, theCategory);
         }
 
         public static void WriteLog(string sMsg, EventLogEntryType theType, int theEventID, short theCategory, string sAddInfo)
         {
-            string theLog = "WSMedical";
-            string theSource = "Application";   // логи не из IIS
-            if (!EventLog.SourceExists(theLog))
-                EventLog.CreateEventSource(theLog, theSource);
-            using (EventLog eventLogForIIS = new EventLog(theSource, ".", theLog))
+            string theSource = "WSMedical";
+            string theLog = "Application";   // логи не из IIS
+            if (!EventLog.SourceExists(theSource))
+                EventLog.CreateEventSource(theSource, theLog);
+            using (EventLog eventLogForIIS = new EventLog(theLog, ".", theSource))
                 eventLogForIIS.WriteEntry(sMsg, theType, theEventID, theCategory, System.Text.Encoding.Unicode.GetBytes(sAddInfo));
         }
 
