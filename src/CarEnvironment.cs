@@ -6,7 +6,7 @@ using Navigator.Brivetia.Services.MoveFunctions;
 
 namespace Navigator.Brivetia.Services.WSGaltavoReports
 {
-    #region CarEnviroment
+    #region CarEnvironment
 
     /// <summary>
     /// Holds one vehicle's details, settings, permitted garages and groups for reporting. Both
